@@ -34,8 +34,8 @@ namespace SelsaRen.Trigger.StartApp
                 //Remove /log argument
                 if (arguments.Length > 1)
                 {
-                    // Sized one shorter because exactly one /log entry is expected to be dropped;
-                    // for example, {"a", "/LOG", "b"} becomes {"a", "b"}.
+                    // Sized one shorter for the first /log entry, then trimmed to the entries kept,
+                    // so every /log is dropped; for example, {"a", "/LOG", "b"} becomes {"a", "b"}.
                     string[] newArguments = new string[arguments.Length - 1];
                     int newArgCount = 0;
                     for (int i = 0; i < arguments.Length; i++)
@@ -48,6 +48,7 @@ namespace SelsaRen.Trigger.StartApp
                             newArgCount++;
                         }
                     }
+                    Array.Resize(ref newArguments, newArgCount);
                     arguments = newArguments;
                 }
                 else

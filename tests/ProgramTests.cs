@@ -24,5 +24,31 @@ namespace SelsaRen.Trigger.Tests
             Assert.Contains("a b", log);
             Assert.DoesNotContain("/LOG", log);
         }
+
+        [Theory]
+        [InlineData(new[] { "a", "/LOG", "b" }, new[] { "a", "b" }, LoggingLevel.Debug)]
+        [InlineData(new[] { "/log" }, new string[0], LoggingLevel.Debug)]
+        [InlineData(new[] { "/log", "a", "/Log" }, new[] { "a" }, LoggingLevel.Debug)]
+        [InlineData(new[] { "a" }, new[] { "a" }, LoggingLevel.Off)]
+        public void InitLoggingDropsLogSwitchesAndSetsLevel(string[] args, string[] expected, LoggingLevel level)
+        {
+            object[] parameters = { args };
+            typeof(Startup).Assembly.GetType("SelsaRen.Trigger.StartApp.Program")
+                .GetMethod("InitLogging", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, parameters);
+
+            Assert.Equal(expected, parameters[0]);
+            Assert.Equal(level, Logger.Level);
+        }
+
+        [Fact]
+        public void DebugWritesNoFileWhenOff()
+        {
+            Logger.Level = LoggingLevel.Off;
+            Logger.LogFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+
+            Logger.Debug("message");
+
+            Assert.False(Directory.Exists(Logger.LogFolder));
+        }
     }
 }
